@@ -56,8 +56,9 @@ namespace MyAsposeApp
             }
             catch (Exception ex)
             {
-                // Every failure is reported only as a message, and Main returns normally.
+                // Every failure is reported as a message and exit code 1.
                 Console.WriteLine($"发生错误：{ex.Message}");
+                Environment.ExitCode = 1;
             }
         }
     }

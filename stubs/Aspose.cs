@@ -1,5 +1,5 @@
 // Stand-in for the paid Aspose.Words and Aspose.Cells: only what src/Program.cs calls.
-// The licences stand for the vendor's check and always refuse.
+// Its licences always refuse.
 using System;
 using System.Collections.Generic;
 using System.IO;

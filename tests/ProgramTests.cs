@@ -35,6 +35,7 @@ namespace MyAsposeApp.Tests
             File.WriteAllText(path, "content");
             Assert.StartsWith("发生错误：", Run(path));
             Assert.Equal("content", File.ReadAllText(path));
+            Assert.Equal(1, Environment.ExitCode);
             File.Delete(path);
         }
     }
